@@ -27,6 +27,7 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
     POSMySQL.POSControl.CDBUtil dbUtil = new POSMySQL.POSControl.CDBUtil();
     CultureInfo culture;
     MySqlConnection conn = new MySqlConnection();
+    ReportDocument cryRpt = new ReportDocument();
     private POSMySQL.POSControl.FormatClass formatClass = new POSMySQL.POSControl.FormatClass();
     private POSMySQL.POSControl.UtilityFunction posUtil = new POSMySQL.POSControl.UtilityFunction();
 
@@ -36,7 +37,7 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
         {
             conn = dbUtil.EstablishConnection();
         }
-        catch (Exception ex) { }
+        catch (Exception ex) { throw new Exception("Cannot connect to the database.", ex); }
         
         string strReport="";
         string ReportName;
@@ -61,7 +62,6 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
         posUtil.FormatParam(ref formatClass, langId, conn);
         culture = new CultureInfo(formatClass.CultureString);
 
-        ReportDocument cryRpt = new ReportDocument();
         cryRpt.Load(strReport);
 
         DataSet ds = new DataSet();
@@ -135,6 +135,8 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
         // This closes the connection opened in Page_Load once the page, including the PDF export,
         // has finished.
         conn.Close();
+        cryRpt.Close();
+        cryRpt.Dispose();
     }
 
 

@@ -22,7 +22,7 @@ namespace CrystalDecisions.Web
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : System.ComponentModel.Component
     {
         string layout;
         DataSet data;
@@ -31,6 +31,11 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void Load(string path)
         {
             layout = Path.GetFileName(path);
+        }
+
+        public void Close()
+        {
+            data = null;
         }
 
         public void SetDataSource(DataSet dataSet)
