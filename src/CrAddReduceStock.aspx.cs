@@ -64,10 +64,9 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
 
         cryRpt.Load(strReport);
 
-        DataSet ds = new DataSet();
         // The rows come from the session DataSet stored under "dsMinimumStock". Page_Load throws
         // if that entry is missing.
-        ds = (DataSet)Session["dsMinimumStock"];
+        DataSet ds = (DataSet)Session["dsMinimumStock"];
         ds.Tables.Add();
 
         cryRpt.SetDataSource(ds);
@@ -84,8 +83,7 @@ public class Inventory_Report_CrAddReduceStock : System.Web.UI.Page
 
         if (Session["AddReduce_DocData"] != null)
         {
-            Document_Data dcmData = new Document_Data();
-            dcmData = (Document_Data)Session["AddReduce_DocData"];
+            Document_Data dcmData = (Document_Data)Session["AddReduce_DocData"];
 
             documentNumber = dcmData.DocumentNumber;
             documentNote = dcmData.DocumentNote;
